@@ -155,3 +155,51 @@ namespace ClockWidget.Tests
         }
     }
 }
+
+namespace ClockWidget.Tests
+{
+    /// <summary>
+    /// Starts the Outlook stand-in as stubs/start does: the registry key, a process named OUTLOOK and
+    /// the calendar file named by OUTLOOK_STANDIN_CALENDAR (OutlookStandIn.dll is beside the tests).
+    /// </summary>
+    internal sealed class OutlookCalendar : IDisposable
+    {
+        private readonly Process process;
+        private readonly string calendarPath;
+
+        public OutlookCalendar(params string[] lines)
+        {
+            Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Outlook.Application").Close();
+            string dir = Path.Combine(Path.GetTempPath(), "clockwidget-outlook");
+            Directory.CreateDirectory(dir);
+            string exe = Path.Combine(dir, "OUTLOOK");
+            if (!File.Exists(exe))
+            {
+                File.Copy("/bin/sleep", exe);
+            }
+            process = Process.Start(new ProcessStartInfo(exe, "600") { UseShellExecute = false });
+            calendarPath = Path.Combine(dir, "calendar.txt");
+            File.WriteAllLines(calendarPath, lines);
+            Environment.SetEnvironmentVariable("OUTLOOK_STANDIN_CALENDAR", calendarPath);
+        }
+
+        public static string Line(DateTime start, string subject, int meetingStatus, int responseStatus, string body = "")
+        {
+            return start.ToString("yyyy/MM/dd HH:mm", System.Globalization.CultureInfo.InvariantCulture) + $"\t{subject}\t{meetingStatus}\t{responseStatus}\t{body}";
+        }
+
+        public void StopOutlook()
+        {
+            if (!process.HasExited)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        public void Dispose()
+        {
+            StopOutlook();
+        }
+    }
+}
