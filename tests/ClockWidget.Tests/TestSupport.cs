@@ -144,14 +144,9 @@ namespace ClockWidget.Tests
             return form;
         }
 
-        public static string LastLogLines(int count = 5)
+        public static string LogText()
         {
-            if (!File.Exists(MainForm.logFilePath))
-            {
-                return "";
-            }
-            var lines = File.ReadAllLines(MainForm.logFilePath);
-            return string.Join("\n", lines, Math.Max(0, lines.Length - count), Math.Min(count, lines.Length));
+            return File.Exists(MainForm.logFilePath) ? File.ReadAllText(MainForm.logFilePath) : "";
         }
     }
 }
