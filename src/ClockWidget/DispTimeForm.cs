@@ -81,21 +81,7 @@ namespace ClockWidget
             }
             try
             {
-                var settings = Properties.Settings.Default;
-                Color fillColor = settings.defaultColorCheck ? settings.defaultColor : Color.White;
-                Color outlineColor = settings.defaultOutlineCheck ? settings.defaultOutlineColor : Color.Black;
-                if (isAlert)
-                {
-                    if (settings.outlookWarningColorCheck)
-                    {
-                        fillColor = settings.outlookWarningColor;
-                    }
-                    if (settings.outlookWarningOutlineCheck)
-                    {
-                        outlineColor = settings.outlookWarningOutlineColor;
-                    }
-                }
-
+                GetTimeColors(out Color fillColor, out Color outlineColor);
                 using (var path = new GraphicsPath())
                 {
                     float emSize = timeFont.SizeInPoints * 96F / 72F;
@@ -124,6 +110,27 @@ namespace ClockWidget
             catch (Exception ex)
             {
                 main.OutLogFile("時刻の画像変換処理で予期しないエラーが発生しました。\r\n" + ex.ToString(), true);
+            }
+        }
+
+        /// <summary>
+        /// 時刻の塗りつぶし色と輪郭色（指定なしは白と黒、アラート中はアラートカラーの指定を優先）
+        /// </summary>
+        public void GetTimeColors(out Color fillColor, out Color outlineColor)
+        {
+            var settings = Properties.Settings.Default;
+            fillColor = settings.defaultColorCheck ? settings.defaultColor : Color.White;
+            outlineColor = settings.defaultOutlineCheck ? settings.defaultOutlineColor : Color.Black;
+            if (isAlert)
+            {
+                if (settings.outlookWarningColorCheck)
+                {
+                    fillColor = settings.outlookWarningColor;
+                }
+                if (settings.outlookWarningOutlineCheck)
+                {
+                    outlineColor = settings.outlookWarningOutlineColor;
+                }
             }
         }
 

@@ -314,7 +314,7 @@ namespace ClockWidget
                 string kind = isError ? "[ERROR]" : "[INFO]";
                 File.AppendAllText(logFilePath, $"{DateTime.Now:yyyy/MM/dd HH:mm:ss} {kind} {message}\r\n");
             }
-            catch (IOException)
+            catch (Exception)
             {
                 // ログが書けない場合は何もしない（書けないことを記録する先がない）
             }

@@ -15,6 +15,8 @@ namespace ClockWidget.Tests
                 var clock = Ui.Get<DispTimeForm>(main, "dispTimeForm");
                 Rectangle area = Screen.PrimaryScreen.WorkingArea;
                 Assert.Equal(new Point(area.Right - clock.Width - 10, area.Bottom - clock.Height - 10), clock.Location);
+                clock.GetTimeColors(out Color fill, out Color outline);
+                Assert.Equal((Color.Black, Color.White), (fill, outline));
             }
             finally
             {
@@ -84,6 +86,29 @@ namespace ClockWidget.Tests
             {
                 Ui.Close(main);
             }
+        }
+
+        [Fact]
+        public void ClockColoursFollowTheirChecksAndTheAlert()
+        {
+            Ui.ResetSettings();
+            var clock = new DispTimeForm();
+            var settings = Properties.Settings.Default;
+            settings.defaultColorCheck = false;
+            settings.defaultOutlineCheck = false;
+            clock.GetTimeColors(out Color fill, out Color outline);
+            Assert.Equal((Color.White, Color.Black), (fill, outline));
+
+            clock.isAlert = true;
+            clock.GetTimeColors(out fill, out outline);
+            Assert.Equal((Color.Red, Color.White), (fill, outline));
+
+            settings.outlookWarningOutlineCheck = false;
+            settings.defaultOutlineCheck = true;
+            settings.defaultOutlineColor = Color.Blue;
+            clock.GetTimeColors(out fill, out outline);
+            Assert.Equal((Color.Red, Color.Blue), (fill, outline));
+            clock.Dispose();
         }
 
         [Fact]
