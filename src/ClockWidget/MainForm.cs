@@ -782,7 +782,7 @@ namespace ClockWidget
             bool newAlert = false;
             foreach (var meeting in alertMeetings)
             {
-                if (alertedMeetings.Add(meeting.EntryId + meeting.StartTime.ToString("o")))
+                if (alertedMeetings.Add(MeetingKey(meeting)))
                 {
                     newAlert = true;
                 }
@@ -832,7 +832,7 @@ namespace ClockWidget
                 {
                     continue;
                 }
-                if (!startedMeetings.Add(meeting.EntryId + meeting.StartTime.ToString("o")))
+                if (!startedMeetings.Add(MeetingKey(meeting)))
                 {
                     continue;
                 }
@@ -867,6 +867,14 @@ namespace ClockWidget
                 meetingChoiceDialog = new MeetingChoiceDialog(startMeetings) { main = this };
                 meetingChoiceDialog.Show();
             }
+        }
+
+        /// <summary>
+        /// アラート済み・自動起動済みの判定に使う会議のキー（繰り返しの各回はEntryIdが同じため開始時刻を加える）
+        /// </summary>
+        private static string MeetingKey(MeetingInfo meeting)
+        {
+            return meeting.EntryId + meeting.StartTime.ToString("o");
         }
 
         private static bool IsAutoStartService(ServiceType serviceType)

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -117,7 +118,7 @@ namespace ClockWidget.Tests
 
         public static void Close(MainForm main)
         {
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+            foreach (Form form in Application.OpenForms.OfType<Form>().ToList())
             {
                 if (!(form is MainForm))
                 {
@@ -126,14 +127,6 @@ namespace ClockWidget.Tests
             }
             main.Dispose();
             Application.DoEvents();
-        }
-
-        private static IEnumerable<Form> Cast(this FormCollection forms)
-        {
-            foreach (Form form in forms)
-            {
-                yield return form;
-            }
         }
 
         public static SettingForm OpenSettingForm(MainForm main)
