@@ -737,21 +737,24 @@ namespace ClockWidget
             {
                 return ServiceType.Unknown;
             }
+            // 会議への参加リンクのみ（会議のオプションやダウンロードなどのリンクは対象外）
             string host = uri.Host.ToLowerInvariant();
+            string path = uri.AbsolutePath.ToLowerInvariant();
             bool IsHost(string domain) => host == domain || host.EndsWith("." + domain);
-            if (IsHost("teams.microsoft.com") || IsHost("teams.live.com"))
+            if ((IsHost("teams.microsoft.com") && (path.StartsWith("/l/meetup-join/") || path.StartsWith("/meet/"))) ||
+                (IsHost("teams.live.com") && path.StartsWith("/meet/")))
             {
                 return ServiceType.Teams;
             }
-            if (IsHost("zoom.us"))
+            if (IsHost("zoom.us") && (path.StartsWith("/j/") || path.StartsWith("/my/")))
             {
                 return ServiceType.Zoom;
             }
-            if (IsHost("webex.com"))
+            if (IsHost("webex.com") && ((path.EndsWith("/j.php") && uri.Query.Contains("MTID=")) || path.StartsWith("/meet/")))
             {
                 return ServiceType.Webex;
             }
-            if (IsHost("meet.google.com"))
+            if (IsHost("meet.google.com") && Regex.IsMatch(path, "^/[a-z]{3}-[a-z]{4}-[a-z]{3}$"))
             {
                 return ServiceType.Meet;
             }

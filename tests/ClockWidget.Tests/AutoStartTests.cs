@@ -10,6 +10,7 @@ namespace ClockWidget.Tests
         private static readonly DateTime Noon = DateTime.Today.AddHours(12);
         private const string TeamsLink = "Teams 会議に参加<https://teams.microsoft.com/l/meetup-join/abc>";
         private const string ZoomLink = "Zoom ミーティングに参加<https://us02web.zoom.us/j/123>";
+        private const string ZoomLocalLink = "市内番号を検索<https://us02web.zoom.us/u/abcDEF>";
 
         private static MainForm StartWithAutoStart()
         {
@@ -25,13 +26,20 @@ namespace ClockWidget.Tests
         [Fact]
         public void LinksAndTheirServicesComeFromTheBody()
         {
-            string body = "議題\r\n" + TeamsLink + "\r\n" + ZoomLink + "\r\nWebex<https://acme.webex.com/meet/x> Meet<https://meet.google.com/abc-defg-hij>\r\n資料<https://example.com/doc>";
-            var urls = MainForm.GetMeetingUrls(body);
+            // Invitations as Outlook's plain body holds them: join links among other links of the same hosts
+            string teams = "ここをクリックして会議に参加してください<https://teams.microsoft.com/l/meetup-join/19%3ameeting_abc%40thread.v2/0?context=%7b%7d>\r\n会議 ID: 123 456 789\r\n" +
+                "Teams のダウンロード<https://www.microsoft.com/ja-jp/microsoft-teams/download-app> | Web に参加<https://www.microsoft.com/microsoft-teams/join-a-meeting>\r\n" +
+                "詳細情報<https://aka.ms/JoinTeamsMeeting> | 会議のオプション<https://teams.microsoft.com/meetingOptions/?organizerId=1&tenantId=2&threadId=19_meeting_abc@thread.v2&messageId=0&language=ja-JP>";
+            string others = ZoomLink + "\r\n" + ZoomLocalLink + "\r\nWebex<https://acme.webex.com/acme/j.php?MTID=m123> 個人用<https://acme.webex.com/meet/taro> サイト<https://acme.webex.com/acme/globalcallin.php>\r\n" +
+                "Meet<https://meet.google.com/abc-defg-hij> ヘルプ<https://meet.google.com/lookup/abc> Teams<https://teams.live.com/meet/9312> 個人<https://teams.microsoft.com/meet/2345?p=x> Zoom 個人<https://zoom.us/my/taro>";
+            var urls = MainForm.GetMeetingUrls(teams + "\r\n" + others);
 
-            Assert.Equal(new[] { ServiceType.Teams, ServiceType.Zoom, ServiceType.Webex, ServiceType.Meet, ServiceType.Unknown }, urls.Select(u => u.ServiceType).ToArray());
-            Assert.Equal("Teams 会議に参加", urls[0].AnchorText);
-            Assert.Equal("https://us02web.zoom.us/j/123", urls[1].Url);
-            Assert.Equal("Meet", urls[3].AnchorText);
+            Assert.Equal(new[] { ServiceType.Teams, ServiceType.Unknown, ServiceType.Unknown, ServiceType.Unknown, ServiceType.Unknown,
+                ServiceType.Zoom, ServiceType.Unknown, ServiceType.Webex, ServiceType.Webex, ServiceType.Unknown,
+                ServiceType.Meet, ServiceType.Unknown, ServiceType.Teams, ServiceType.Teams, ServiceType.Zoom }, urls.Select(u => u.ServiceType).ToArray());
+            Assert.Equal("ここをクリックして会議に参加してください", urls[0].AnchorText);
+            Assert.Equal("https://us02web.zoom.us/j/123", urls[5].Url);
+            Assert.Equal("Meet", urls[10].AnchorText);
             Assert.Empty(MainForm.GetMeetingUrls("https://teams.microsoft.com/l/no-brackets"));
         }
 
@@ -66,7 +74,7 @@ namespace ClockWidget.Tests
         [Fact]
         public void SeveralLinksOrMeetingsOpenOneChoiceDialogOfTheTickedServices()
         {
-            using (new OutlookCalendar(OutlookCalendar.Line(Noon, "二つのリンク", 1, 1, ZoomLink + "\\n" + TeamsLink), OutlookCalendar.Line(Noon, "同時刻", 0, 0, TeamsLink)))
+            using (new OutlookCalendar(OutlookCalendar.Line(Noon, "二つのリンク", 1, 1, ZoomLink + "\\n" + ZoomLocalLink + "\\n" + TeamsLink), OutlookCalendar.Line(Noon, "同時刻", 0, 0, TeamsLink)))
             {
                 var main = StartWithAutoStart();
                 try
