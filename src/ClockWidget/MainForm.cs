@@ -607,9 +607,10 @@ namespace ClockWidget
             {
                 case PlaySoundType.デフォルト通知音:
                     return LoadAudioSource(this, null, settings.playSonundDefault, volume);
-                case PlaySoundType.ユーザー指定音:
+                case PlaySoundType.ユーザー指定音 when !string.IsNullOrEmpty(settings.playSoundUserPath):
                     return LoadAudioSource(this, settings.playSoundUserPath, null, volume);
                 default:
+                    // 再生しない、またはファイル未指定の任意の音声ファイル
                     DisposeAudioResource(this);
                     return false;
             }

@@ -508,6 +508,9 @@ namespace ClockWidget
                 {
                     soundFileChanged = true;
                 }
+                // 音量（指定の有無を含む）の変更もアラート音へ反映するため読み込み直す
+                bool soundVolumeChanged = Properties.Settings.Default.playSoundVolumeCheck != playSoundVolumeCheckBox.Checked ||
+                    Properties.Settings.Default.playSoundVolume != playSoundVolumeTrackBar.Value;
                 // The stored values are overwritten only after soundFileChanged has been computed
                 // from them. Reversing the order would always compare equal values.
                 Properties.Settings.Default.playSoundType = GetSelectedPlaySoundType();
@@ -561,10 +564,10 @@ namespace ClockWidget
                 // 後段処理でここで更新した値をMainFormで利用するので読み直しておく
                 Properties.Settings.Default.Reload();
 
-                if (soundFileChanged == true)
+                if (soundFileChanged == true || soundVolumeChanged == true)
                 {
-                    // Audio is reloaded only when the sound source changed. Volume or seconds
-                    // changes alone do not reload it.
+                    // Audio is reloaded when the sound source or the volume changed. A seconds
+                    // change alone does not reload it (the seconds are read at each alert).
                     main.LoadAudioSourceForMainForm();
                 }
 

@@ -1,6 +1,7 @@
 /* Stand-in for winmm.dll (the waveOut sound device used by NAudio's WaveOutEvent) on this machine;
  * not part of ClockWidget itself. Nothing is played: each buffer written is counted and marked done
  * at once; WaveOutEvent's own wait (DesiredLatency, 300 ms) paces playback to about real time. */
+#include <math.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -58,9 +59,15 @@ int waveOutWrite(struct dev *h, WAVEHDR *hdr, int size)
 {
     (void)size;
     if (!h) return MMSYSERR_INVALHANDLE;
+    /* peak of the samples, read as 32-bit float (what NAudio's WaveChannel32 hands over) */
+    float peak = 0, s;
+    for (uint32_t i = 0; i + sizeof s <= hdr->dwBufferLength; i += sizeof s) {
+        memcpy(&s, hdr->lpData + i, sizeof s);
+        if (fabsf(s) > peak) peak = fabsf(s);
+    }
     h->bytes += hdr->dwBufferLength;
     hdr->dwFlags = (hdr->dwFlags & ~WHDR_INQUEUE) | WHDR_DONE;
-    LOG("waveOutWrite %u bytes, %llu total", hdr->dwBufferLength, (unsigned long long)h->bytes);
+    LOG("waveOutWrite %u bytes, %llu total, peak %.3f", hdr->dwBufferLength, (unsigned long long)h->bytes, peak);
     return 0;
 }
 

@@ -117,5 +117,47 @@ namespace ClockWidget.Tests
                 Ui.Close(main);
             }
         }
+
+        [Fact]
+        public void SavingOnlyTheVolumeReachesTheAlertSound()
+        {
+            var main = Ui.StartMainForm();
+            try
+            {
+                var settingForm = Ui.OpenSettingForm(main);
+                Ui.Get<CheckBox>(settingForm, "playSoundVolumeCheckBox").Checked = true;
+                Ui.Get<TrackBar>(settingForm, "playSoundVolumeTrackBar").Value = 30;
+                settingForm.saveButton_Click(null, null);
+
+                Assert.Equal(0.3f, ((WaveChannel32)Ui.Get<WaveStream>(main, "currentAudioStream_MainForm")).Volume, 3);
+            }
+            finally
+            {
+                Ui.Close(main);
+            }
+        }
+
+        [Fact]
+        public void UserSoundWhoseFileIsGoneLeavesNoAlertSoundAndNoError()
+        {
+            var main = Ui.StartMainForm();
+            try
+            {
+                Properties.Settings.Default.playSoundType = PlaySoundType.ユーザー指定音;
+                Properties.Settings.Default.playSoundUserPath = Path.Combine(Path.GetTempPath(), "clockwidget-test-gone.wav");
+                Properties.Settings.Default.Save();
+                var messages = Ui.AnswerDialogs(DialogResult.OK, () => Ui.OpenSettingForm(main));
+                Assert.Equal(new[] { "アラート時に再生する音声ファイル [clockwidget-test-gone.wav] が見つかりません。\r\nアラート時の音声再生を無効にします。" }, messages);
+                string logBefore = Ui.LogText();
+
+                Assert.False(main.LoadAudioSourceForMainForm());
+                Assert.Null(Ui.Get<WaveStream>(main, "currentAudioStream_MainForm"));
+                Assert.Equal(logBefore, Ui.LogText());
+            }
+            finally
+            {
+                Ui.Close(main);
+            }
+        }
     }
 }
