@@ -536,7 +536,7 @@ namespace ClockWidget
             }
 
             MeetingInfo currentMeeting = meetings[currentMeetingIndex];
-            int totalLinks = currentMeeting.MeetingUrls.Count;
+            int totalLinks = currentMeeting.MeetingUrls?.Count ?? 0;
 
             if (currentLinkIndex < totalLinks - 1)
             {

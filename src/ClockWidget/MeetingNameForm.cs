@@ -370,6 +370,8 @@ namespace ClockWidget
                             tightFormat);
 
                         RectangleF bounds = tightRegions[0].GetBounds(g);
+                        tightRegions[0].Dispose();
+                        tightFormat.Dispose();
 
                         // 計算された幅をTextBoxのWidthに設定
                         dateTextBoxNewWidth = (int)Math.Ceiling(bounds.Width);
@@ -431,7 +433,11 @@ namespace ClockWidget
                     int lastLineIndex = meetingNameRichTextBox.GetLineFromCharIndex(meetingNameRichTextBox.TextLength);
                     int firstCharIndexOfLastLine = meetingNameRichTextBox.GetFirstCharIndexFromLine(lastLineIndex);
                     Point lastLinePosition = meetingNameRichTextBox.GetPositionFromCharIndex(firstCharIndexOfLastLine);
-                    float lastLineHeight = meetingNameRichTextBox.Font.GetHeight(meetingNameRichTextBox.CreateGraphics());
+                    float lastLineHeight;
+                    using (Graphics g = meetingNameRichTextBox.CreateGraphics())
+                    {
+                        lastLineHeight = meetingNameRichTextBox.Font.GetHeight(g);
+                    }
 
                     // 上下の余白3ピクセルを含む高さ
                     meetingNameRichTextBox.Height = (int)Math.Ceiling(lastLinePosition.Y + lastLineHeight) + 6;

@@ -99,7 +99,7 @@ namespace ClockWidget
             }
             catch (Exception ex)
             {
-                main.OutLogFile("ダイアログ表示で予期しないエラーが発生しました。\r\n" + ex.ToString(), true);
+                main?.OutLogFile("ダイアログ表示で予期しないエラーが発生しました。\r\n" + ex.ToString(), true);
             }
 
         }
@@ -138,7 +138,7 @@ namespace ClockWidget
             }
             catch (Exception ex)
             {      
-                main.OutLogFile("メッセージダイアログの表示位置調整処理で予期しないエラーが発生しました。\r\n" + ex.ToString(), true);
+                main?.OutLogFile("メッセージダイアログの表示位置調整処理で予期しないエラーが発生しました。\r\n" + ex.ToString(), true);
             }
         }
 

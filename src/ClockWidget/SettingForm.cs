@@ -1782,9 +1782,9 @@ namespace ClockWidget
                 else
                 {   //16
                     autoStartMeetingSecCheckBox.Enabled = true;
-                    autoStartMeetingSecTextBox.Enabled = true;
+                    autoStartMeetingSecTextBox.Enabled = autoStartMeetingSecCheckBox.Checked;
                     autoStartMeetingSecLabel.Enabled = true;
-                    autoStartMeetingTypeGroupBox.Enabled = true;
+                    autoStartMeetingTypeGroupBox.Enabled = autoStartMeetingSecCheckBox.Checked;
                 }   //16
             }   //14
 

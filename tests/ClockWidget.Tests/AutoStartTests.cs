@@ -88,6 +88,10 @@ namespace ClockWidget.Tests
                     Assert.StartsWith("Zoom ミーティングに参加", linkLabel.Text);
                     Ui.Click(dialog, "NextButton_Click");
                     Assert.StartsWith("Teams 会議に参加", linkLabel.Text);
+                    // a meeting without a link list shown first: Next goes on to the next meeting
+                    dialog.UpdateMeetingInfos(new[] { new MeetingInfo { Subject = "リンクなし", MeetingUrls = null }, dialog.meetings[1] }.ToList());
+                    Ui.Click(dialog, "NextButton_Click");
+                    Assert.Equal("同時刻", Ui.Get<Label>(dialog, "MeetingNameLabel").Text);
                     dialog.Close();
                     Assert.Null(main.meetingChoiceDialog);
                 }
