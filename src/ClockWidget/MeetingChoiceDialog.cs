@@ -116,17 +116,12 @@ namespace ClockWidget
             // the primary screen. For example, a 1920x1040 area and a 532-wide form give X = 960 -
             // 266 = 694.
             var workingArea = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
-            int _formWidth = this.Width;
-            int _formHeight = this.Height;
 
-            int _centerX = workingArea.Left + workingArea.Width / 2;
-            int _centerY = workingArea.Top + workingArea.Height / 2;
-
-            int _x = _centerX - _formWidth / 2;
-            int _y = _centerY - _formHeight / 2;
+            int centerX = workingArea.Left + workingArea.Width / 2;
+            int centerY = workingArea.Top + workingArea.Height / 2;
 
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Location = new System.Drawing.Point(_x, _y);
+            this.Location = new System.Drawing.Point(centerX - this.Width / 2, centerY - this.Height / 2);
 
         }
 

@@ -157,7 +157,7 @@ namespace ClockWidget
                         // Mode 1 says there is nothing today. With warning minutes turned off, any
                         // mode says the same, because that check comes before mode 2. Mode 2 names
                         // the minute window. Any other mode leaves the box empty.
-                        if (Properties.Settings.Default.onCusorTargetMeeting == 1)
+                        if (Properties.Settings.Default.onCusorTargetMeeting == OnCursorMeetingType.当日すべての会議)
                         {
                             meetingNameRichTextBox.Text = "本日の予定はありません。";
                         }
@@ -165,7 +165,7 @@ namespace ClockWidget
                         {
                             meetingNameRichTextBox.Text = "本日の予定はありません。";
                         }
-                        else if (Properties.Settings.Default.onCusorTargetMeeting == 2)
+                        else if (Properties.Settings.Default.onCusorTargetMeeting == OnCursorMeetingType.時間内の会議のみ)
                         {
                             meetingNameRichTextBox.Text = Properties.Settings.Default.outlookWarningMin.ToString() + "分以内の予定はありません。";
                         }
@@ -216,7 +216,7 @@ namespace ClockWidget
                     {
                         if (Properties.Settings.Default.onCursorMeetingNameCheck)
                         {
-                            if (Properties.Settings.Default.onCusorTargetMeeting == 1)
+                            if (Properties.Settings.Default.onCusorTargetMeeting == OnCursorMeetingType.当日すべての会議)
                             {
                                 if (Properties.Settings.Default.outlookWarningColorCheck)
                                 {
@@ -450,7 +450,7 @@ namespace ClockWidget
                     {
                         // With no border style, Height equals the client height. This sum is the
                         // box height plus 6.
-                        this.Height = (int)meetingNameRichTextBox.Height + 6; // 上下の枠線の幅を合計して設定
+                        this.Height = meetingNameRichTextBox.Height + 6; // 上下の枠線の幅を合計して設定
                     }
                     else
                     {

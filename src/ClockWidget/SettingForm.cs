@@ -61,16 +61,16 @@ namespace ClockWidget
             // Unknown values show "once", matching value 1.
             switch (Properties.Settings.Default.dispTimeTopMostType)
             {
-                case 0:
+                case TimeTopMostType.前面表示しない:
                     topMostNoneRadioButton.Checked = true;
                     break;
-                case 1:
+                case TimeTopMostType.指定時間内のみ_一度だけ:
                     topMostOnceRadioButton.Checked = true;
                     break;
-                case 2:
+                case TimeTopMostType.指定時間内のみ_常に:
                     topMostWhileMeetingRadioButton.Checked = true;
                     break;
-                case 3:
+                case TimeTopMostType.常に前面表示:
                     topMostAlwaysRadioButton.Checked = true;
                     break;
                 default:
@@ -90,11 +90,11 @@ namespace ClockWidget
 
             // 2 means default sound, 3 means a user file. Any other value, including 1, shows
             // "none".
-            if (Properties.Settings.Default.playSoundType == 2)
+            if (Properties.Settings.Default.playSoundType == PlaySoundType.デフォルト通知音)
             {
                 playSoundDefaultRadioButton.Checked = true;
             }
-            else if (Properties.Settings.Default.playSoundType == 3)
+            else if (Properties.Settings.Default.playSoundType == PlaySoundType.ユーザー指定音)
             {
                 playSoundUserRadioButton.Checked = true;
             }
@@ -197,11 +197,11 @@ namespace ClockWidget
             // shows 1.
             switch (Properties.Settings.Default.onCusorTargetMeeting)
             {
-                case 1:
+                case OnCursorMeetingType.当日すべての会議:
                     onCursorTargetMeetingRadioButton_1.Checked = true;
                     onCursorTargetMeetingRadioButton_2.Checked = false;
                     break;
-                case 2:
+                case OnCursorMeetingType.時間内の会議のみ:
                     onCursorTargetMeetingRadioButton_1.Checked = false;
                     onCursorTargetMeetingRadioButton_2.Checked = true;
                     break;
@@ -235,11 +235,11 @@ namespace ClockWidget
             autoGetVersionCheckBox.Checked = Properties.Settings.Default.autoGetVersionCheck;
             // 1 is daily, 2 is weekly, anything else is monthly, the same mapping as
             // GetSelectedAutoGetVersionType.
-            if (Properties.Settings.Default.autoGetVersionType == 1)
+            if (Properties.Settings.Default.autoGetVersionType == AutoGetVersionType.日次)
             {
                 autoGetVersionComboBox.SelectedItem = "毎日";
             }
-            else if (Properties.Settings.Default.autoGetVersionType == 2)
+            else if (Properties.Settings.Default.autoGetVersionType == AutoGetVersionType.週次)
             {
                 autoGetVersionComboBox.SelectedItem = "毎週";
             }
@@ -265,12 +265,12 @@ namespace ClockWidget
                 if (main.outlookInstalled == false)
                 {
                     // 色々イベント対応するのが面倒なので最前面のみ対象にする
-                    if (Properties.Settings.Default.dispTimeTopMostType == 1 ||
-                        Properties.Settings.Default.dispTimeTopMostType == 2)
+                    if (Properties.Settings.Default.dispTimeTopMostType == TimeTopMostType.指定時間内のみ_一度だけ ||
+                        Properties.Settings.Default.dispTimeTopMostType == TimeTopMostType.指定時間内のみ_常に)
                     {
                         // The stored value changes here and is written by the Save at the end of
                         // this block.
-                        Properties.Settings.Default.dispTimeTopMostType = 0;
+                        Properties.Settings.Default.dispTimeTopMostType = TimeTopMostType.前面表示しない;
                         topMostNoneRadioButton.Checked = true;
                     }
                     // The "always" radio takes the place of the hidden "once" radio, and the group
@@ -413,21 +413,21 @@ namespace ClockWidget
                     string absolutePath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
 
                     // フォルダ名を含まない絶対パスのみ取り出す
-                    string fileName = Path.GetDirectoryName(absolutePath); // パス＋最終バージョンのフォルダ
-                    if (fileName == null)
+                    string versionDirectoryPath = Path.GetDirectoryName(absolutePath); // パス＋最終バージョンのフォルダ
+                    if (versionDirectoryPath == null)
                     {
                         Console.WriteLine("バージョンフォルダが取得できません。");
                         return;
                     }
                     // アプリケーション名のフォルダまで取得
-                    string filePath = Path.GetDirectoryName(fileName);
-                    if (filePath == null)
+                    string appDirectoryPath = Path.GetDirectoryName(versionDirectoryPath);
+                    if (appDirectoryPath == null)
                     {
                         Console.WriteLine("対象フォルダが取得できません。");
                         return;
                     }
                     // アプリケーション名フォルダ配下を削除する
-                    deleteAllFiles(filePath);
+                    deleteAllFiles(appDirectoryPath);
 
                     // Windowsスタートアップ登録の解除を強制実行しておく
                     main.registerStartup(false);
@@ -472,19 +472,19 @@ namespace ClockWidget
                 if (topMostNoneRadioButton.Checked)
                 {
                     // 事前エラーチェックで不正な設定はしたくないので、そのまま
-                    Properties.Settings.Default.dispTimeTopMostType = 0;
+                    Properties.Settings.Default.dispTimeTopMostType = TimeTopMostType.前面表示しない;
                 }
                 else if (topMostOnceRadioButton.Checked)
                 {
-                    Properties.Settings.Default.dispTimeTopMostType = 1;
+                    Properties.Settings.Default.dispTimeTopMostType = TimeTopMostType.指定時間内のみ_一度だけ;
                 }
                 else if (topMostWhileMeetingRadioButton.Checked)
                 {
-                    Properties.Settings.Default.dispTimeTopMostType = 2;
+                    Properties.Settings.Default.dispTimeTopMostType = TimeTopMostType.指定時間内のみ_常に;
                 }
                 else if (topMostAlwaysRadioButton.Checked)
                 {
-                    Properties.Settings.Default.dispTimeTopMostType = 3;
+                    Properties.Settings.Default.dispTimeTopMostType = TimeTopMostType.常に前面表示;
                 }
                 // 表示色関連
                 Properties.Settings.Default.defaultColorCheck = defaultColorCheckBox.Checked;
@@ -503,8 +503,8 @@ namespace ClockWidget
                 // path. Example: stored 3 "a.wav", screen 3 "b.wav" gives true. Stored 1 with a
                 // changed path gives false, because the path is unused for type 1.
                 if (!(Properties.Settings.Default.playSoundType == saveSoundType &&
-                    !(saveSoundType == 2 && Properties.Settings.Default.playSonundDefault != playSoundDefaultComboBox.SelectedItem as string) &&
-                    !(saveSoundType == 3 && Properties.Settings.Default.playSoundUserPath != playSoundUserPathTextBox.Text)))
+                    !(saveSoundType == PlaySoundType.デフォルト通知音 && Properties.Settings.Default.playSonundDefault != playSoundDefaultComboBox.SelectedItem as string) &&
+                    !(saveSoundType == PlaySoundType.ユーザー指定音 && Properties.Settings.Default.playSoundUserPath != playSoundUserPathTextBox.Text)))
                 {
                     soundFileChanged = true;
                 }
@@ -539,25 +539,25 @@ namespace ClockWidget
                 Properties.Settings.Default.onCursorMeetingNameCheck = onCursorMeetingNameCheckBox.Checked;
                 if (onCursorTargetMeetingRadioButton_2.Checked)
                 {
-                    Properties.Settings.Default.onCusorTargetMeeting = 2;
+                    Properties.Settings.Default.onCusorTargetMeeting = OnCursorMeetingType.時間内の会議のみ;
                 }
                 else
                 {
-                    Properties.Settings.Default.onCusorTargetMeeting = 1;
+                    Properties.Settings.Default.onCusorTargetMeeting = OnCursorMeetingType.当日すべての会議;
                 }
                 // バージョンチェック設定
                 Properties.Settings.Default.autoGetVersionCheck = autoGetVersionCheckBox.Checked;
                 if (autoGetVersionComboBox.SelectedItem.Equals("毎日"))
                 {
-                    Properties.Settings.Default.autoGetVersionType = 1;
+                    Properties.Settings.Default.autoGetVersionType = AutoGetVersionType.日次;
                 }
                 else if (autoGetVersionComboBox.SelectedItem.Equals("毎週"))
                 {
-                    Properties.Settings.Default.autoGetVersionType = 2;
+                    Properties.Settings.Default.autoGetVersionType = AutoGetVersionType.週次;
                 }
                 else
                 {
-                    Properties.Settings.Default.autoGetVersionType = 3;
+                    Properties.Settings.Default.autoGetVersionType = AutoGetVersionType.月次;
                 }
 
                 Properties.Settings.Default.Save();
@@ -595,29 +595,29 @@ namespace ClockWidget
                 string absolutePath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
 
                 // フォルダ名を含まない絶対パスのみ取り出す
-                string fileName = Path.GetDirectoryName(absolutePath); // パス＋最終バージョンのフォルダ
-                if (fileName == null)
+                string versionDirectoryPath = Path.GetDirectoryName(absolutePath); // パス＋最終バージョンのフォルダ
+                if (versionDirectoryPath == null)
                 {
                     Console.WriteLine("バージョンフォルダが取得できません。");
                     return;
                 }
                 // アプリケーション名のフォルダまで取得
-                string filePath = Path.GetDirectoryName(fileName);
-                if (filePath == null)
+                string appDirectoryPath = Path.GetDirectoryName(versionDirectoryPath);
+                if (appDirectoryPath == null)
                 {
                     Console.WriteLine("対象フォルダが取得できません。");
                     return;
                 }
 
-                if (Directory.Exists(filePath))
+                if (Directory.Exists(appDirectoryPath))
                 {
                     // ディレクトリごと削除
-                    Directory.Delete(filePath, true);
-                    Console.WriteLine("フォルダ " + filePath + " を削除しました。");
+                    Directory.Delete(appDirectoryPath, true);
+                    Console.WriteLine("フォルダ " + appDirectoryPath + " を削除しました。");
                 }
                 else
                 {
-                    Console.WriteLine("フォルダ " + filePath + " は存在しません。");
+                    Console.WriteLine("フォルダ " + appDirectoryPath + " は存在しません。");
                 }
             }
             catch (Exception ex)
@@ -905,19 +905,19 @@ namespace ClockWidget
                     switch (rb.Name)
                     {
                         case "posiTopLeftRadioButton":
-                            selectValue = 1;
+                            selectValue = DisplayPosition.左上;
                             break;
                         case "posiTopRightRadioButton":
-                            selectValue = 2;
+                            selectValue = DisplayPosition.右上;
                             break;
                         case "posiCenterRadioButton":
-                            selectValue = 3;
+                            selectValue = DisplayPosition.中心;
                             break;
                         case "posiBottomLeftRadioButton":
-                            selectValue = 4;
+                            selectValue = DisplayPosition.左下;
                             break;
                         case "posiBottomRightRadioButton":
-                            selectValue = 5;
+                            selectValue = DisplayPosition.右下;
                             break;
                         default:
                             // A checked radio with an unlisted name leaves without saving or
@@ -962,19 +962,19 @@ namespace ClockWidget
 
                 switch (selectValue)
                 {   //3
-                    case 1:
+                    case DisplayPosition.左上:
                         chk_condition = "posiTopLeftRadioButton";
                         break;
-                    case 2:
+                    case DisplayPosition.右上:
                         chk_condition = "posiTopRightRadioButton";
                         break;
-                    case 3:
+                    case DisplayPosition.中心:
                         chk_condition = "posiCenterRadioButton";
                         break;
-                    case 4:
+                    case DisplayPosition.左下:
                         chk_condition = "posiBottomLeftRadioButton";
                         break;
-                    case 5:
+                    case DisplayPosition.右下:
                         chk_condition = "posiBottomRightRadioButton";
                         break;
                     default:
@@ -1017,19 +1017,19 @@ namespace ClockWidget
                         switch (rb.Name)
                         {
                             case "posiTopLeftRadioButton":
-                                savePosiValue = 1;
+                                savePosiValue = DisplayPosition.左上;
                                 break;
                             case "posiTopRightRadioButton":
-                                savePosiValue = 2;
+                                savePosiValue = DisplayPosition.右上;
                                 break;
                             case "posiCenterRadioButton":
-                                savePosiValue = 3;
+                                savePosiValue = DisplayPosition.中心;
                                 break;
                             case "posiBottomLeftRadioButton":
-                                savePosiValue = 4;
+                                savePosiValue = DisplayPosition.左下;
                                 break;
                             case "posiBottomRightRadioButton":
-                                savePosiValue = 5;
+                                savePosiValue = DisplayPosition.右下;
                                 break;
                             default:
                                 // An unlisted radio name returns before the save button state is
@@ -1042,19 +1042,19 @@ namespace ClockWidget
                 int savetopMostType = 0;
                 if (topMostNoneRadioButton.Checked)
                 {
-                    savetopMostType = 0;
+                    savetopMostType = TimeTopMostType.前面表示しない;
                 }
                 else if (topMostOnceRadioButton.Checked)
                 {
-                    savetopMostType = 1;
+                    savetopMostType = TimeTopMostType.指定時間内のみ_一度だけ;
                 }
                 else if (topMostWhileMeetingRadioButton.Checked)
                 {
-                    savetopMostType = 2;
+                    savetopMostType = TimeTopMostType.指定時間内のみ_常に;
                 }
                 else if (topMostAlwaysRadioButton.Checked)
                 {
-                    savetopMostType = 3;
+                    savetopMostType = TimeTopMostType.常に前面表示;
                 }
                 // 表示位置設定値（表示位置・位置補正・前面表示）に変更があるか判定
                 if (savePosiValue != Properties.Settings.Default.SelectedPosition ||
@@ -1113,11 +1113,11 @@ namespace ClockWidget
                 int saveOnCusorTargetMeeting = 0;
                 if (onCursorTargetMeetingRadioButton_1.Checked)
                 {
-                    saveOnCusorTargetMeeting = 1;
+                    saveOnCusorTargetMeeting = OnCursorMeetingType.当日すべての会議;
                 }
                 else if (onCursorTargetMeetingRadioButton_2.Checked)
                 {
-                    saveOnCusorTargetMeeting = 2;
+                    saveOnCusorTargetMeeting = OnCursorMeetingType.時間内の会議のみ;
                 }
                 if ((onCursorDateCheckBox.Checked != Properties.Settings.Default.onCursorDateCheck ||
                        onCursorMeetingNameCheckBox.Checked != Properties.Settings.Default.onCursorMeetingNameCheck) ||
@@ -1252,40 +1252,40 @@ namespace ClockWidget
         {
             if (playSoundNoneRadioButton.Checked)
             {
-                return 1;
+                return PlaySoundType.再生しない;
             }
             else if (playSoundDefaultRadioButton.Checked)
             {
-                return 2;
+                return PlaySoundType.デフォルト通知音;
             }
             else if (playSoundUserRadioButton.Checked)
             {
-                return 3;
+                return PlaySoundType.ユーザー指定音;
             }
 
             // 0 matches no stored type, so CompareConfig reports a change whenever no radio is
             // checked.
-            return 0; // どれも選ばれていない場合
+            return PlaySoundType.未指定; // どれも選ばれていない場合
         }
         private int GetSelectedAutoGetVersionType()
         {
             var item = autoGetVersionComboBox.SelectedItem as string;
             if (item.Equals("毎日"))
             {
-                return 1;
+                return AutoGetVersionType.日次;
             }
             else if (item.Equals("毎週"))
             {
-                return 2;
+                return AutoGetVersionType.週次;
             }
             else if (item.Equals("毎月"))
             {
-                return 3;
+                return AutoGetVersionType.月次;
             }
 
             // The fallback of 3 matches the else branch in saveButton_Click, so the two never
             // disagree.
-            return 3;
+            return AutoGetVersionType.月次;
         }
         /// <summary>
         /// アラート音のデフォルト音声の音声再生
@@ -1384,17 +1384,17 @@ namespace ClockWidget
                     volume = playSoundVolumeTrackBar.Value;
                 }
                 string selectSound = string.Empty;
-                bool _soundNowPlaying = false;
+                bool audioLoaded = false;
                 int playSoundSeconds = 0; // 再生秒数
                 if (pb == soundPlayDefaultPictureBox)
                 {
                     selectSound = playSoundDefaultComboBox.SelectedItem as string;
-                    _soundNowPlaying = main.LoadAudioSource(this, null, selectSound, volume);
+                    audioLoaded = main.LoadAudioSource(this, null, selectSound, volume);
                 }
                 else if (pb == soundPlayUserPictureBox)
                 {
                     selectSound = playSoundUserPathTextBox.Text;
-                    _soundNowPlaying = main.LoadAudioSource(this, selectSound, null, volume);
+                    audioLoaded = main.LoadAudioSource(this, selectSound, null, volume);
                     if (playSoundUserSecondsCheckbox.Checked == true)
                     {
                         // Only the user file honours the seconds limit. The default sound keeps
@@ -1402,7 +1402,7 @@ namespace ClockWidget
                         playSoundSeconds = int.Parse(playSoundUserSecondsTextBox.Text);
                     }
                 }
-                if (_soundNowPlaying)
+                if (audioLoaded)
                 {
                     pb.Image = Properties.Resources.stop_black;
                     pb.Refresh();
@@ -1492,14 +1492,13 @@ namespace ClockWidget
         /// </summary>
         public void playSoundVolumeTrackBar_ValueChanged(object sender, EventArgs e)
         {
-            var setValue = playSoundVolumeTrackBar.Value;
             playSoundVolumeLlabel.Text = playSoundVolumeTrackBar.Value.ToString() + "%";
             // Live volume changes need a running preview whose stream is a WaveChannel32.
             // Otherwise only the label changes.
             if (playSoundVolumeCheckBox.Checked == true && soundNowPlaying == true && main.currentAudioStream_SettingForm as WaveChannel32 != null)
             {
                 // 再生中の音量を指定値に変更する
-                main.SetVolume(setValue);
+                main.SetVolume(playSoundVolumeTrackBar.Value);
             }
             else if (playSoundVolumeCheckBox.Checked == false && soundNowPlaying == true)
             {
