@@ -588,9 +588,6 @@ namespace ClockWidget
                 {
                     this.dispTimeForm = null;
                 }
-                if (main != null)
-                {
-                }
                 // 安全な Dispose 呼び出し
                 if (!this.IsDisposed)
                 {
