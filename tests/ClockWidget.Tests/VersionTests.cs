@@ -46,6 +46,15 @@ namespace ClockWidget.Tests
             }
         }
 
+        /// <summary>
+        /// Outlook counts as installed: without it the settings screen reloads the settings when shown,
+        /// which drops the page's vectorUrl.
+        /// </summary>
+        public VersionTests()
+        {
+            Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Outlook.Application").Close();
+        }
+
         private static System.Collections.Generic.List<string> CheckFromSettingsScreen(MainForm main, DialogResult answer)
         {
             var settingForm = Ui.OpenSettingForm(main);
